@@ -33,14 +33,20 @@ namespace TeldeNo.Core
         }
 
         /// <summary>
-        /// Larger values mean more urgent, from Low = 1 to High = 3.
+        /// Larger values mean more urgent, from Low = 1 to High = 3, then the scan sections'
+        /// categories from Recommended = 4 to Critical = 8.
         /// </summary>
         [Serializable()]
         public enum Priorities
         {
             Low = 1,
             Medium = 2,
-            High = 3
+            High = 3,
+            Recommended = 4,
+            PC_Slowdown = 5,
+            Stability_Slowdown = 6,
+            Security = 7,
+            Critical = 8
         }
 
         private Priorities _Priority;

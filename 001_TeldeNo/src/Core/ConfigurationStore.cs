@@ -1,6 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
 
 namespace TeldeNo.Core
 {
@@ -9,6 +11,7 @@ namespace TeldeNo.Core
     /// the stored format that Load reads back.
     /// </summary>
     [Serializable()]
+    [KnownType("KnownTypes")]
     public class ConfigurationStore
     {
         #region Public Fields
@@ -46,5 +49,13 @@ namespace TeldeNo.Core
         public List<ScanSection> Sections = new List<ScanSection>();
         #endregion
 
+        /// <summary>
+        /// The lists above hold subclasses of Error, Repair and ScanSection, which the serializer
+        /// must be told of to write and read them.
+        /// </summary>
+        private static IEnumerable<Type> KnownTypes()
+        {
+            return typeof(ConfigurationStore).Assembly.GetTypes().Where(T => T.IsSubclassOf(typeof(Error)) || T.IsSubclassOf(typeof(Repair)) || T.IsSubclassOf(typeof(ScanSection)));
+        }
     }
 }

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Configuration;
 
 using TelreVia.UI.Main_Menu_Parts;
-using TeldeNo.UI.Layout;
 using TelreVia.Licensing;
 
 namespace TelreVia.UI.Refined {

@@ -1,0 +1,7 @@
+namespace TelreVia.UI.Refined
+{
+    // SKELETON: filled in by issue 5.
+    public class PerformingModificationWindow : BaseFixedWindow
+    {
+    }
+}
