@@ -114,6 +114,8 @@ namespace TeldeNo
                     // not every tick.
                     LastDisplay = DateTime.Now;
 
+                    // Reread, so a scan run by the main program since the last notice counts.
+                    Core.ConfigurationManager.Instance.Load();
                     int errorCount = Core.ConfigurationManager.Instance.Store.LastErrorCount;
                     if (errorCount > 0 && !Program.IsMainAppLicensed())
                     {
