@@ -180,7 +180,7 @@ namespace TelreVia.UI.Refined
             this.UpperBuyNow.TabIndex = 7;
             this.UpperBuyNow.Text = "Buy Now";
             this.UpperBuyNow.UseVisualStyleBackColor = true;
-            this.UpperBuyNow.Click += new System.EventHandler(this.UpperBuyNow_Click);
+            this.UpperBuyNow.Click += new System.EventHandler(UpperBuyNow_Click);
             // 
             // LicensingMore
             // 
@@ -633,33 +633,45 @@ namespace TelreVia.UI.Refined
         /// </summary>
         protected void UpdateLicenseUIState()
         {
-            // In the designer the license manager is never touched, so the form can open there
-            // without the licensing singleton.
             if (!this.DesignMode)
             {
                 // Instance is read again on every call, so a license change made after
                 // construction shows on the next update.
                 this.AssociatedLicenseManager = Licensing.LicenseManager.Instance;
-                this.LicensingMore.Text = this.AssociatedLicenseManager.Current.PremiumValid ? "Details..." : "Enter Key...";
-                if (this.AssociatedLicenseManager.Current.PremiumValid)
+            }
+            UpdateLicenseUIState(this.DesignMode, this.UpperBuyNow, this.LicensingMore, this.LicenseStatus);
+        }
+
+        /// <summary>
+        /// Sets the license texts on a header's controls. BaseFixedWindow's header uses it too.
+        /// </summary>
+        internal static void UpdateLicenseUIState(bool DesignMode, Button UpperBuyNow, Button LicensingMore, Label LicenseStatus)
+        {
+            // In the designer the license manager is never touched, so the form can open there
+            // without the licensing singleton.
+            if (!DesignMode)
+            {
+                Licensing.LicenseManager AssociatedLicenseManager = Licensing.LicenseManager.Instance;
+                LicensingMore.Text = AssociatedLicenseManager.Current.PremiumValid ? "Details..." : "Enter Key...";
+                if (AssociatedLicenseManager.Current.PremiumValid)
                 {
-                    this.UpperBuyNow.Visible = false;
-                    this.LicenseStatus.Text = "Registered Version";
+                    UpperBuyNow.Visible = false;
+                    LicenseStatus.Text = "Registered Version";
                 }
                 else
                 {
                     // The buy button is shown again only while the status label is visible. When
                     // details are hidden, the button keeps whatever visibility it had.
-                    if (this.LicenseStatus.Visible)
+                    if (LicenseStatus.Visible)
                     {
-                        this.UpperBuyNow.Visible = true;
+                        UpperBuyNow.Visible = true;
                     }
-                    this.LicenseStatus.Text = "Unregistered Version";
+                    LicenseStatus.Text = "Unregistered Version";
                 }
             }
             else
             {
-                this.LicenseStatus.Text = "Design Mode - N/A";
+                LicenseStatus.Text = "Design Mode - N/A";
             }
         }
 
@@ -702,7 +714,10 @@ namespace TelreVia.UI.Refined
             this.MoveTo(typeof(LicensingWindow));
         }
 
-        private void UpperBuyNow_Click(object sender, System.EventArgs e)
+        /// <summary>
+        /// BaseFixedWindow's Buy Now button is wired here too.
+        /// </summary>
+        internal static void UpperBuyNow_Click(object sender, System.EventArgs e)
         {
             // The purchase link gets 0 once the last errors were repaired. Otherwise it gets the
             // last error count: 12 unrepaired errors pass 12, and 12 repaired errors pass 0.
