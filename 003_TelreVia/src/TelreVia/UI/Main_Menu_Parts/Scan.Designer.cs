@@ -126,7 +126,6 @@ namespace TelreVia.UI.Main_Menu_Parts
             this.ScanSettingBalanced.CheckedChanged += new System.EventHandler(this.ScanSettingBalanced_CheckedChanged);
             this.LastTotalProblemsFound.BackColor = System.Drawing.Color.Transparent;
             this.LastTotalProblemsFound.Font = new System.Drawing.Font("Calibri", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
-            this.LastTotalProblemsFound.ForeColor = System.Drawing.Color.FromArgb(0, 0, 0, 1);
             this.LastTotalProblemsFound.Location = new System.Drawing.Point(240, 0x85);
             this.LastTotalProblemsFound.Name = "LastTotalProblemsFound";
             this.LastTotalProblemsFound.Size = new System.Drawing.Size(0xb8, 30);
