@@ -241,10 +241,13 @@ namespace TeldeNo
             {
                 WorkerThread = new Thread(SynchronizeWork);
                 WorkerThread.Name = "License Server Communication " + _ID.ToString();
+                //Set before the worker starts, so a caller sees IsSynchronizing as soon as this returns
+                _IsSynchronizing = true;
                 WorkerThread.Start();
             }
             catch
             {
+                _IsSynchronizing = false;
             }
         }
 
