@@ -20,8 +20,8 @@ namespace TeldeNo.Core
         public void OpenRegedit()
         {
             // Regedit opens at the key saved in LastKey; this throws if the Applets key is
-            // missing.
-            RegistryKey k = Registry.CurrentUser.OpenSubKey(ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Applets", true);
+            // missing. Regedit keeps it under SOFTWARE whatever root the scan reads.
+            RegistryKey k = Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Applets", true);
             RegistryKey k2 = k.CreateSubKey("Regedit");
             k2.SetValue("LastKey", "Computer\\" + Hive + "\\" + Key);
 
