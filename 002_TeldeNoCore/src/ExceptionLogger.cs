@@ -116,6 +116,9 @@ namespace TeldeNo.Core
                    // get each method
                    StackFrame sf = st.GetFrame(frame);
                    MethodBase mb = sf.GetMethod();
+                   // Mono's wrapper frames carry no method, and there is nothing of them to log.
+                   if (mb == null)
+                       continue;
                    // format the method into the same syntax of a method declaration
                    string method = "";
                    if (mb.IsPublic)

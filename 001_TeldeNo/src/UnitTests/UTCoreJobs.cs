@@ -71,7 +71,10 @@ namespace TeldeNo.UnitTests
         [Test]
         public void ExceptionLoggerWritesTheLog()
         {
-            try { throw new InvalidOperationException(); }
+            // Thrown through a control's method, whose Mono wrapper frame carries no method.
+            System.Windows.Forms.Button b = new System.Windows.Forms.Button();
+            b.Click += (s, e) => { throw new InvalidOperationException(); };
+            try { b.PerformClick(); }
             catch (Exception ex) { ExceptionLogger.LogExceptionDetail(ex); }
 
             string log = File.ReadAllText("pcmm2009.error.log");
