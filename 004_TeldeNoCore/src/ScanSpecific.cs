@@ -381,7 +381,7 @@ namespace TeldeNo.Core
         {
             Name = "Privacy Scan";
             Description = "Clears 'Recent File Lists' and other privacy sensitive data.";
-            ID = new Guid("e1c813ee-f9ad-47f3-ac6f-e4d6caa55b4e");
+            ID = new Guid("6289af17-35d5-465d-9f10-ad9f15d0b3e2");
         }
 
         public override void Run()
@@ -655,9 +655,7 @@ namespace TeldeNo.Core
         public static string SoftwareRoot = "SOFTWARE";
 
         /// <summary>
-        /// The order of this list is the order the sections are offered and run in. PrivacyScan and
-        /// RegistryStartupPrograms share the same ID Guid, so any lookup by ID cannot tell them
-        /// apart.
+        /// The order of this list is the order the sections are offered and run in.
         /// </summary>
         public static List<ScanSection> ScanSectionDictionary = new List<ScanSection>()
                                                                          {
