@@ -8,7 +8,7 @@ using System.Windows.Forms;
 
 namespace CookieTransfer
 {
-    public class WebBrowser
+    public class WebBrowser : System.ComponentModel.Component
     {
         public class Page
         {

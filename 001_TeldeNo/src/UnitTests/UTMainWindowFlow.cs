@@ -95,7 +95,8 @@ namespace TeldeNo.UnitTests
             Section.Errors.Add(Err);
             TeldeNo.Core.Scan.Instance.Sections = new List<ScanSection> { Section };
             TeldeNo.Core.Scan.Instance.Errors = new List<Error> { Err };
-            ConfigurationManager.Instance.Store.IgnoredErrors.Clear();
+            // No ignore list stored yet: ignoring an error starts one.
+            ConfigurationManager.Instance.Store.IgnoredErrors = null;
 
             ScanResultsWindow Results = new ScanResultsWindow();
             Results.Show();
@@ -114,6 +115,63 @@ namespace TeldeNo.UnitTests
             Assert.IsEmpty(RepairManager.Instance.ErrorsToRepair);
             ConfigurationManager.Instance.Load();
             Assert.AreEqual(Err, ConfigurationManager.Instance.Store.IgnoredErrors.Single());
+        }
+
+        private static object Member(ScanResultsWindow Results, string Name, params object[] Arguments)
+        {
+            BindingFlags Flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            FieldInfo Field = typeof(ScanResultsWindow).GetField(Name, Flags);
+            return Field != null ? Field.GetValue(Results) : typeof(ScanResultsWindow).GetMethod(Name, Flags).Invoke(Results, Arguments);
+        }
+
+        [Test]
+        public void ResultsRightClickWhileNextSectionLoadsTakesThatRowsError()
+        {
+            Error ErrA = new RegistryError { Description = "A", Data = "A", Key = "A", Priority = Error.Priorities.High };
+            Error ErrB = new RegistryError { Description = "B", Data = "B", Key = "B", Priority = Error.Priorities.High };
+            ScanSection A = new PrivacyScan(), B = new SharedDLLs();
+            A.Errors.Add(ErrA);
+            B.Errors.Add(ErrB);
+            TeldeNo.Core.Scan.Instance.Sections = new List<ScanSection> { A, B };
+            TeldeNo.Core.Scan.Instance.Errors = new List<Error> { ErrA, ErrB };
+            ConfigurationManager.Instance.Store.IgnoredErrors = new List<Error>();
+            ScanResultsWindow Results = new ScanResultsWindow();
+            Results.Show();
+            Control Banner = Results.Controls.Find("ProblemsDescription", true).Single();
+            for (int Wait = 0; Wait < 500 && !Banner.Text.StartsWith("These errors"); Wait++)
+            { Application.DoEvents(); Thread.Sleep(20); }
+
+            // The next section's rows are in the grid; its load has not yet finished.
+            DataGridView Grid = (DataGridView)Results.Controls.Find("ResultsGrid", true).Single();
+            Member(Results, "LoadErrorsIntoGrid", Grid, new List<Error> { ErrB }, Member(Results, "SummaryHeader"));
+            System.Drawing.Rectangle Row = Grid.GetCellDisplayRectangle(0, 0, false);
+            Member(Results, "ResultsGrid_MouseClick", Grid, new MouseEventArgs(MouseButtons.Right, 1, Row.X + 5, Row.Y + 5, 0));
+            ((ContextMenuStrip)Member(Results, "ResultsDetailsMenu")).Close();
+
+            Assert.AreEqual(ErrB, Member(Results, "CurrentError"));
+        }
+
+        [Test]
+        public void ResultsCellDrawsItsTextInsideItsColumn()
+        {
+            using (Form Host = new Form())
+            {
+                DataGridView Grid = new DataGridView { Parent = Host, Dock = DockStyle.Fill, RowHeadersVisible = false, AllowUserToAddRows = false };
+                Grid.Columns.Add(new DataGridViewTextBoxColumn { Width = 200 });
+                Grid.Columns.Add(new MainDataColumn { Width = 200 });
+                Grid.Rows.Add("", new RegistryError { Description = "WWWWWWWW", Data = "WWWWWWWW" });
+                Grid.Rows[0].Height = 50;
+                Grid.ClearSelection();
+                Host.Show();
+                System.Drawing.Rectangle Cell = Grid.GetCellDisplayRectangle(1, 0, false);
+                using (System.Drawing.Bitmap Shot = new System.Drawing.Bitmap(Grid.Width, Grid.Height))
+                {
+                    Grid.DrawToBitmap(Shot, new System.Drawing.Rectangle(0, 0, Grid.Width, Grid.Height));
+                    // The description's dark text starts 6 px into the cell.
+                    bool Dark = Enumerable.Range(Cell.X + 6, 40).Any(x => Enumerable.Range(Cell.Y + 7, 12).Any(y => Shot.GetPixel(x, y).GetBrightness() < 0.3));
+                    Assert.IsTrue(Dark);
+                }
+            }
         }
 
         [Test]

@@ -32,8 +32,9 @@ namespace CookieTransfer
             try
             {
                 bool FinishedNavigating = false;
-                // Each property read creates a new browser and reloads the page, then pumps
-                // messages until DocumentCompleted fires.
+                // Each property read replaces the browser with a new one and reloads the page, then
+                // pumps messages until DocumentCompleted fires.
+                CookieReadBrowser.Dispose();
                 CookieReadBrowser = new WebBrowser();
                 CookieReadBrowser.DocumentCompleted += (x, y) => { FinishedNavigating = true; };
                 CookieReadBrowser.Navigate("http://www.cookiehost.example/kwtf/valuecheck.php");
@@ -49,7 +50,7 @@ namespace CookieTransfer
                         // Names match case-insensitively.
                         if (MyCookie.Split('=')[0].ToUpper() == Name.ToUpper())
                         {
-                            String Val = MyCookie.Split('=')[1];
+                            String Val = MyCookie.Split(new char[] { '=' }, 2)[1];
                             // Plus becomes space before unescaping, so an encoded %2B stays a
                             // literal plus.
                             Val = Uri.UnescapeDataString(Val.Replace("+", " "));

@@ -8,6 +8,8 @@ namespace TeldeNo
 {
     public class MainDataCell : DataGridViewTextBoxCell
     {
+        private static readonly Font DataFont = new Font("Calibri", 11);
+
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates cellState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
             var error = (Error)this.Value;
@@ -17,12 +19,12 @@ namespace TeldeNo
             Rectangle rect = new Rectangle(cellBounds.X + 1, cellBounds.Y + 1, cellBounds.Width - 2, cellBounds.Height - 2);
 
             if (this.Selected)
-                graphics.FillRectangle(new SolidBrush(cellStyle.SelectionBackColor), rect);
+                using (SolidBrush SelectionBrush = new SolidBrush(cellStyle.SelectionBackColor)) graphics.FillRectangle(SelectionBrush, rect);
             else graphics.FillRectangle(Brushes.White, rect);
 
-            graphics.DrawString(error.Description, cellStyle.Font, Brushes.Black, new PointF(6, cellBounds.Y + 7));
+            graphics.DrawString(error.Description, cellStyle.Font, Brushes.Black, new PointF(cellBounds.X + 6, cellBounds.Y + 7));
 
-            int dataWidth = (int)graphics.MeasureString(error.Data, new Font("Calibri", 11)).Width;
+            int dataWidth = (int)graphics.MeasureString(error.Data, DataFont).Width;
             // Average pixels per character: 100 characters measuring 500 px give 5, so a 206 px
             // cell fits 40 and shows 37 plus the ellipsis.
             double renderWidth = (double)dataWidth / error.Data.Length;
@@ -36,7 +38,7 @@ namespace TeldeNo
                 renderString = error.Data.Substring(0, Math.Max(0, maxString - 3)) + "...";
             }
 
-            graphics.DrawString(renderString, new Font("Calibri", 11), Brushes.SlateGray, new PointF(6, cellBounds.Y + 26));
+            graphics.DrawString(renderString, DataFont, Brushes.SlateGray, new PointF(cellBounds.X + 6, cellBounds.Y + 26));
         }
     }
 }

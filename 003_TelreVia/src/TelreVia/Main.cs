@@ -44,12 +44,11 @@ namespace TelreVia
             // Each switch is a case-sensitive substring test. /FIRSTRUN counts only in the first
             // argument, and a missing argument leaves the flag false.
             FirstRun = args.Length > 0 ? args[0].Contains("/FIRSTRUN") : false;
-            // When arguments are present, the next assignment overwrites this one with the first
-            // argument's result.
+            // /CONTEXT and /SOURCE count in either of the first two arguments.
             ContextRun = args.Length > 1 ? args[1].Contains("/CONTEXT") : ContextRun;
-            ContextRun = args.Length > 0 ? args[0].Contains("/CONTEXT") : ContextRun;
+            ContextRun = args.Length > 0 && args[0].Contains("/CONTEXT") || ContextRun;
             SourceSelection = args.Length > 1 ? args[1].Contains("/SOURCE") : SourceSelection;
-            SourceSelection = args.Length > 0 ? args[0].Contains("/SOURCE") : SourceSelection;
+            SourceSelection = args.Length > 0 && args[0].Contains("/SOURCE") || SourceSelection;
 
             StartTime = System.DateTime.Now;
             Application.EnableVisualStyles();

@@ -10,8 +10,8 @@ namespace TelreVia.UI.Main_Menu_Parts {
         /// </summary>
         private static MenuTab SelectedTab = null;
         /// <summary>
-        /// Every tab adds itself here, so one selection repaints all tabs and clears the previously
-        /// chosen tab.
+        /// Every tab adds itself here until it is disposed, so one selection repaints all tabs and
+        /// clears the previously chosen tab.
         /// </summary>
         static private List<MethodInvoker> StateObservers = new List<MethodInvoker>();
         private bool MouseOver = false;
@@ -58,6 +58,7 @@ namespace TelreVia.UI.Main_Menu_Parts {
         public MenuTab() {
             InitializeComponent();
             MenuTab.StateObservers.Add(this.SyncState);
+            this.Disposed += (sender, e) => MenuTab.StateObservers.Remove(this.SyncState);
         }
         
         private void NotifyNewState() {

@@ -768,6 +768,7 @@ namespace TelreVia.UI.Refined
             this.LoadTabContent(new UI.Main_Menu_Parts.Tabs.Tools());
             this.HeaderPicture.Image = Properties.Resources.HeaderContentTools;
             this.ToolsBack.Visible = true;
+            this.ToolsBack.Enabled = false;
         }
 
         /// <summary>

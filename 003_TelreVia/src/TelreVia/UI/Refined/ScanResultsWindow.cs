@@ -305,7 +305,7 @@ namespace TelreVia.UI.Refined
                 lock (SelectedScanSection.Errors)
                 {
                   // Ignored errors are left out, so row indexes run 0..n-1 over the shown errors
-                  // only. This is the key the right-click lookup uses.
+                  // only.
                   DisplaySectionErrorDictionary = LoadErrorsIntoGrid(ResultsGrid, SelectedScanSection.Errors.FindAll(e => (AssociatedConfigurationManager.Store.IgnoredErrors == null || !AssociatedConfigurationManager.Store.IgnoredErrors.Contains(e))), SummaryHeader);
                 }
             }
@@ -340,6 +340,10 @@ namespace TelreVia.UI.Refined
 
         private void ScanResultsWindow_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // A grid load still running would go on invoking on the closed window's controls.
+            if (CurrentLoadingThread != null)
+                CurrentLoadingThread.Abort();
+
             // When WindowScheduledClose is false, the close marks the last count as not repaired
             // and goes back to MainWindow.
             if (!WindowScheduledClose)
@@ -374,8 +378,8 @@ namespace TelreVia.UI.Refined
                 DataGridView.HitTestInfo hit = ResultsGrid.HitTest(e.X, e.Y);
                 if (hit.RowIndex > -1 && hit.ColumnIndex > -1)
                 {
-                    // Row index → Error, taken from the map the grid loader filled.
-                    Error err = DisplaySectionErrorDictionary[hit.RowIndex];
+                    // The row's own cell holds its Error, also while the next section still loads.
+                    Error err = ResultsGrid.Rows[hit.RowIndex].Cells[0].Value as Error;
 
                     if (err != null)
                     {
@@ -446,6 +450,9 @@ namespace TelreVia.UI.Refined
         private void IgnoreItemToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (LoadingMenu) { return; }
+
+            if (AssociatedConfigurationManager.Store.IgnoredErrors == null)
+                AssociatedConfigurationManager.Store.IgnoredErrors = new List<Error>();
 
             if (IgnoreItemToolStripMenuItem.Checked)
             {
