@@ -142,9 +142,8 @@ namespace TeldeNo.Core
                    {
                        if (Params[i].IsOut)
                            method += "out ";
-                       // IsRetval marks a return-value parameter, not a by-ref one, so "ref "
-                       // shows only in that case.
-                       if (Params[i].IsRetval)
+                       // A by-ref type that is not out is a ref parameter.
+                       else if (Params[i].ParameterType.IsByRef)
                            method += "ref ";
                        method += FormatType(Params[i].ParameterType.ToString()) + " ";
                        method += Params[i].Name;
@@ -182,13 +181,13 @@ namespace TeldeNo.Core
        /// <returns>The class name of the type as a formatted string</returns>
        private static string FormatType(string Type)
        {
-           // Keeps the text after the last dot, since ".*" is greedy:
-           // "System.Collections.Generic.List`1[System.String]" gives "String]". A name with no
-           // dot is returned unchanged.
+           // Keeps the text after the last dot ahead of the type arguments:
+           // "System.Collections.Generic.List`1[System.String]" gives "List`1[System.String]". A
+           // name with no dot there is returned unchanged.
            string output = "";
 
-           if (Regex.IsMatch(Type.ToString(), @".*\.(.+)"))
-               output = Regex.Match(Type.ToString(), @".*\.(.+)").Groups[1].Value;
+           if (Regex.IsMatch(Type.ToString(), @"^[^\[]*\.(.+)"))
+               output = Regex.Match(Type.ToString(), @"^[^\[]*\.(.+)").Groups[1].Value;
            else
                output = Type;
 

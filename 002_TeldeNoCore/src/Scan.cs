@@ -220,7 +220,7 @@ namespace TeldeNo.Core
             }
 
             // One args object is shared by all sections. Previous stays null for the first
-            // section.
+            // section, and Next is null for the last.
             SectionChangeEventArgs e = new SectionChangeEventArgs();
             for (int i = 0; i < Sections.Count; i++)
             {
@@ -237,6 +237,11 @@ namespace TeldeNo.Core
                 {
                     e.Next = Sections[i + 1].Name;
                     NextSection = Sections[i + 1];
+                }
+                else
+                {
+                    e.Next = null;
+                    NextSection = null;
                 }
 
                 // Handlers run on the scan thread before the section starts, so a form handler
