@@ -33,6 +33,9 @@ namespace TeldeNo
             {
                 bool createdNew = false;
                 Mutex mtx = new Mutex(true, "c40e30d9-ccdb-4aa7-8cf4-69412b6cf797", out createdNew);
+                // Another instance that started at the same moment made the mutex first.
+                if (!createdNew)
+                    return;
 
                 warningCount = 0;
                 UserClosedRightWindow = 0;

@@ -163,6 +163,7 @@ namespace TeldeNo
             if (rk != null)
             {
                 rk.SetValue("PC RenvoLin 2009 Tray Icon", "\"" + Application.ExecutablePath + "\"");
+                rk.Close();
                 return;
             }
 
@@ -171,6 +172,7 @@ namespace TeldeNo
             if (rk2 != null)
             {
                 rk2.SetValue("PC RenvoLin 2009 Tray Icon", "\"" + Application.ExecutablePath + "\"");
+                rk2.Close();
                 return;
             }
         }
