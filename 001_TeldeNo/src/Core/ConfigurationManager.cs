@@ -145,17 +145,19 @@ namespace TeldeNo.Core
         {
             CheckCreateLocalFolder();            
 
-            // Create a file stream, open for writing.
-            FileStream fs = new FileStream(LocalConfigurationPath, FileMode.Create);
+            // Create a file stream, open for writing beside the stored file.
+            FileStream fs = new FileStream(LocalConfigurationPath + ".new", FileMode.Create);
 
             // Create a serializer.
             DataContractSerializer serializer = new DataContractSerializer(typeof(ConfigurationStore));
             
             try
             {
-                // FileMode.Create has already truncated any existing file. If this write fails,
-                // the next Load cannot parse the file and falls back to defaults.
+                // The stored file is replaced only once the whole write has succeeded, so a
+                // failed write leaves it as it was.
                 serializer.WriteObject(fs, Store);                
+                fs.Close();
+                File.Copy(LocalConfigurationPath + ".new", LocalConfigurationPath, true);
             }
             catch (Exception ex)
             {
