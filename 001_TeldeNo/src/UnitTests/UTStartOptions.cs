@@ -1,4 +1,5 @@
 using System.Diagnostics;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
@@ -31,6 +32,35 @@ namespace TeldeNo.UnitTests
                 }
             }
             finally { ScanSectionGeneral.SoftwareRoot = "SOFTWARE"; }
+        }
+
+        [Test, Apartment(ApartmentState.STA)]
+        public void FirstRunThenSourceAsksForTheSource()
+        {
+            // pcmm2009.exe /FIRSTRUN /SOURCE: the second switch counts too, so the source dialog opens.
+            Thread App = new Thread(() => typeof(TelreVia.Program).GetMethod("Main", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { new[] { "/FIRSTRUN", "/SOURCE" } }));
+            App.SetApartmentState(ApartmentState.STA);
+            App.IsBackground = true;
+            App.Start();
+            SelectRegistrySource Dialog = null;
+            try
+            {
+                for (int Wait = 0; Wait < 300 && Dialog == null; Wait++, Thread.Sleep(50))
+                    Dialog = Application.OpenForms.OfType<SelectRegistrySource>().FirstOrDefault();
+                Assert.IsNotNull(Dialog);
+            }
+            finally
+            {
+                // The program's thread ends itself from its own message loop.
+                if (Dialog != null)
+                    Dialog.BeginInvoke(new MethodInvoker(() => Thread.CurrentThread.Abort()));
+                else
+                    App.Abort();
+                App.Join(10000);
+                foreach (Form Open in Application.OpenForms.Cast<Form>().ToList())
+                    Open.Dispose();
+                TelreVia.Program.FirstRun = TelreVia.Program.SourceSelection = false;
+            }
         }
 
         [Test]
