@@ -30,11 +30,21 @@ namespace TeldeNo.Core
                     // reported.
                     if (Cancel) return;
 
-                    var k = Registry.LocalMachine.OpenSubKey(ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Uninstall" + "\\" + s);
+                    RegistryKey k = null;
+                    // An entry that cannot be opened is skipped instead of ending the section.
+                    try
+                    {
+                        k = Registry.LocalMachine.OpenSubKey(ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Uninstall" + "\\" + s);
+                    }
+                    catch
+                    {
+                        continue;
+                    }
                     // Data names the entry being scanned and always uses the fixed "SOFTWARE"
                     // form, even when SoftwareRoot differs.
                     Data = @"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + s;
                     string installLocation = GetRegistryStringValue(k, "InstallLocation");
+                    if (k != null) k.Close();
                     string installLocationFil = RegistryScanSection.ParseFolderPath(installLocation);
 
                     // An empty or unparseable InstallLocation is not treated as missing.
@@ -60,9 +70,8 @@ namespace TeldeNo.Core
                     string installFolder = RegistryScanSection.ParseFolderPath(s);
                     Data = s;
 
-                    // There is no empty check, so a name that fails to parse gives "", which
-                    // Directory.Exists reports as false, and the entry is flagged.
-                    if (Directory.Exists(installFolder) == false)
+                    // A name that fails to parse gives "" and is not checked.
+                    if (installFolder != "" && Directory.Exists(installFolder) == false)
                     {
                         RegistryError reg = this.BuildRegistryError(Error.Priorities.PC_Slowdown, true, @"HKEY_LOCAL_MACHINE\" + ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Installer\Folders", s, "HKEY_LOCAL_MACHINE", ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Installer\Folders", s, RegistryError.RepairActions.DeleteValue, "Missing Installer Folder");
                         if (!IsOnIgnoreList(reg))

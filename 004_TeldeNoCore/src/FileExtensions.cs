@@ -34,33 +34,46 @@ namespace TeldeNo.Core
 
                 foreach (string s in FileExts.GetSubKeyNames())
                 {
-                    RegistryKey k = FileExts.OpenSubKey(s);
-                    // Data is only progress text; it does not match the HKCU key that is actually
+                    // One extension that cannot be opened or read is skipped; the others are still
                     // scanned.
-                    Data = @"HKEY_LOCAL_MACHINE\" + ScanSectionGeneral.SoftwareRoot + @"\Classes\Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + s;
-
-                    foreach (string s2 in k.GetSubKeyNames())
+                    try
                     {
-                        // Only the OpenWithProgids subkey is examined; other subkeys of an
-                        // extension are ignored.
-                        if (s2 == "OpenWithProgids")
+                        RegistryKey k = FileExts.OpenSubKey(s);
+                        // Data is only progress text; it does not match the HKCU key that is
+                        // actually scanned.
+                        Data = @"HKEY_LOCAL_MACHINE\" + ScanSectionGeneral.SoftwareRoot + @"\Classes\Software\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + s;
+
+                        foreach (string s2 in k.GetSubKeyNames())
                         {
-                            foreach (string s3 in k.OpenSubKey("OpenWithProgids").GetValueNames())
+                            // Only the OpenWithProgids subkey is examined; other subkeys of an
+                            // extension are ignored.
+                            if (s2 == "OpenWithProgids")
                             {
-                                // Names starting with "CLSID\" are not ProgIDs and are left alone.
-                                if (s3.StartsWith("CLSID\\", StringComparison.InvariantCultureIgnoreCase) == false)
+                                RegistryKey OpenWithProgids = k.OpenSubKey("OpenWithProgids");
+                                foreach (string s3 in OpenWithProgids.GetValueNames())
                                 {
-                                    if (allProgIds.Contains(s3.ToLower()) == false)
+                                    // Names starting with "CLSID\" are not ProgIDs and are left
+                                    // alone.
+                                    if (s3.StartsWith("CLSID\\", StringComparison.InvariantCultureIgnoreCase) == false)
                                     {
-                                        // The value name is the ProgID; the repair deletes only
-                                        // that value, not the extension key.
-                                        RegistryError reg = this.BuildRegistryError(Error.Priorities.Security, true, @"HKEY_CURRENT_USER\" + ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + s, s3 + " (" + s + ")", "HKEY_CURRENT_USER", ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Explorer\FileExts" + "\\" + s + "\\OpenWithProgids", s3, RegistryError.RepairActions.DeleteValue, "Invalid File Extension Program ID");
-                                        if (!IsOnIgnoreList(reg))
-                                            OnNewError(reg);
+                                        if (allProgIds.Contains(s3.ToLower()) == false)
+                                        {
+                                            // The value name is the ProgID; the repair deletes only
+                                            // that value, not the extension key.
+                                            RegistryError reg = this.BuildRegistryError(Error.Priorities.Security, true, @"HKEY_CURRENT_USER\" + ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Explorer\FileExts\" + s, s3 + " (" + s + ")", "HKEY_CURRENT_USER", ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\Explorer\FileExts" + "\\" + s + "\\OpenWithProgids", s3, RegistryError.RepairActions.DeleteValue, "Invalid File Extension Program ID");
+                                            if (!IsOnIgnoreList(reg))
+                                                OnNewError(reg);
+                                        }
                                     }
                                 }
+                                OpenWithProgids.Close();
                             }
                         }
+                        k.Close();
+                    }
+                    catch (Exception ex)
+                    {
+                        if (ExceptionLogger.Enabled) ExceptionLogger.LogExceptionDetail(ex);
                     }
                 }
             }

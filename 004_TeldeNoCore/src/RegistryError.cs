@@ -87,6 +87,10 @@ namespace TeldeNo.Core
                 {
                     r.Failed = true; return r;
                 }
+                finally
+                {
+                    HKLM_KEY.Close();
+                }
 
                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryF1 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
@@ -125,6 +129,7 @@ namespace TeldeNo.Core
                             // Deletes the whole subtree; a failure only sets Failed, and the
                             // backup is kept.
                             rkey.DeleteSubKeyTree(key);
+                            rkey.Close();
                         }
                         catch { r.Failed = true; }
                         break;
@@ -168,6 +173,7 @@ namespace TeldeNo.Core
                             }
                             catch { r.Failed = true; }
                         }
+                        rkey2.Close();
                         break;
                 }
             }

@@ -75,7 +75,10 @@ namespace TeldeNo.Core
                     catch { throw new Exception("Unable to backup registry key!"); }
 
                     if (k != null)
+                    {
                         Keys.Add(new RegistryKeyBackup(k));
+                        k.Close();
+                    }
                 }
             }
         }
@@ -104,18 +107,27 @@ namespace TeldeNo.Core
             foreach (string p in Parents)
             {
                 // Each missing parent is created, so restore works even after the parent chain has
-                // been removed.
+                // been removed. The parent above is closed once its child is open; closing the root
+                // hive does nothing.
+                RegistryKey Parent = k2;
                 k2 = k2.CreateSubKey(p);
+                Parent.Close();
             }
 
 
             RegistryKey n = k2.CreateSubKey(Name, RegistryKeyPermissionCheck.ReadWriteSubTree);
-            foreach (RegistryValue v in Values)
+            k2.Close();
+            try
             {
-                n.SetValue(v.Name, v.Data, v.Kind);
+                foreach (RegistryValue v in Values)
+                {
+                    n.SetValue(v.Name, v.Data, v.Kind);
+                }
             }
-
-            n.Close();
+            finally
+            {
+                n.Close();
+            }
 
             // Keys is null for a single-value backup, so only that value is written back.
             if (Keys != null)
@@ -147,7 +159,8 @@ namespace TeldeNo.Core
             {
                 Name = Value;
                 Kind = Key.GetValueKind(Name);
-                Data = Key.GetValue(Name);
+                // Read unexpanded, so an expandable string keeps its %VAR% references on restore.
+                Data = Key.GetValue(Name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
             }
         }
     }

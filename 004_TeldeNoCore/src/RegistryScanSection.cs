@@ -90,13 +90,13 @@ namespace TeldeNo.Core
             // becomes "C:\a.exe".
             if (Regex.IsMatch(Data, @"(.+?\.exe) -([^\.\\])+$", RegexOptions.IgnoreCase))
             {
-                Data = Regex.Match(Data, @"(.+?\.exe) -([^\.\\])+$").Groups[1].Value;
+                Data = Regex.Match(Data, @"(.+?\.exe) -([^\.\\])+$", RegexOptions.IgnoreCase).Groups[1].Value;
             }
 
             // Removes a trailing ",N" icon index.
             if (Regex.IsMatch(Data, @"(.+?(\.exe|\.dll|\.ico|\.cpl))\s*,[0-9]+$", RegexOptions.IgnoreCase))
             {
-                Data = Regex.Match(Data, @"(.+?(\.exe|\.dll|\.ico|\.cpl))\s*,[0-9]+$").Groups[1].Value;
+                Data = Regex.Match(Data, @"(.+?(\.exe|\.dll|\.ico|\.cpl))\s*,[0-9]+$", RegexOptions.IgnoreCase).Groups[1].Value;
             }
 
             // Removes a trailing "%N" placeholder argument.

@@ -106,8 +106,8 @@ namespace TeldeNo.Core
 
                     if (ProgID != "" && !ClassesListLower.Contains(ProgID.ToLower()))
                     {
-                        // Every finding in this loop deletes the whole CLSID key, not just the
-                        // faulty subkey, so one missing file removes the full registration.
+                        // The ProgID and server findings delete the whole CLSID key; a missing
+                        // toolbox bitmap deletes only its ToolboxBitmap32 subkey.
                         RegistryError NewError = BuildRegistryError(Error.Priorities.Critical, true,
                                                                     "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName +
                                                                     "\\ProgID", ProgID,
@@ -143,7 +143,7 @@ namespace TeldeNo.Core
                                                                     "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName +
                                                                     "\\ToolboxBitmap32", ComponentLocation2,
                                                                     "HKEY_LOCAL_MACHINE",
-                                                                    ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName, "",
+                                                                    ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName + "\\ToolboxBitmap32", "",
                                                                     RegistryError.RepairActions.DeleteKey,
                                                                     "Missing Custom Control Component");
                         if (!IsOnIgnoreList(NewError))
@@ -236,9 +236,9 @@ namespace TeldeNo.Core
                             RegistryKey VersionKey = CurrentItem.OpenSubKey(TypeLibVersion);
                             string[] LocaleList = VersionKey.GetSubKeyNames();
 
-                            // Only the last numeric locale's win32 path survives this loop, so an
-                            // earlier locale with a missing file is not reported when a later one
-                            // is present.
+                            // The loop stops at the first numeric locale whose win32 file is
+                            // missing, so that path is the one reported below; otherwise the last
+                            // locale's path is checked.
                             foreach (string Locale in LocaleList)
                             {
                                 if (System.Text.RegularExpressions.Regex.IsMatch(Locale, @"[0-9]+") == true)
@@ -247,6 +247,8 @@ namespace TeldeNo.Core
                                     // example) throws here and ends the whole TypeLib pass through
                                     // the outer catch.
                                     ComponentLocation = GetRegistryStringValue(VersionKey.OpenSubKey(Locale).OpenSubKey("win32"), "");
+                                    string LocaleFileName = RegistryScanSection.ParseFilePath(ComponentLocation);
+                                    if (LocaleFileName != "" && !File.Exists(LocaleFileName)) break;
                                 }
                             }
 
@@ -421,10 +423,9 @@ namespace TeldeNo.Core
                         try
                         {
                             string FilePath = Key.GetValue(ValueName).ToString();
-                            // The path is the dictionary key, so a path listed under two letters
-                            // throws on Add and only its first letter is kept and later offered
-                            // for deletion.
-                            RecentlyUsedList.Add(FilePath, MruListCharacter.ToString());
+                            // The letter is the dictionary key, so a path listed under two letters
+                            // is reported, and cleared, once for each.
+                            RecentlyUsedList.Add(MruListCharacter.ToString(), FilePath);
                         }
                         catch
                         {
@@ -435,13 +436,13 @@ namespace TeldeNo.Core
                     break;
             }
 
-            foreach (string FilePath in RecentlyUsedList.Keys)
+            foreach (string MruLetter in RecentlyUsedList.Keys)
             {
                 // Every remembered entry is reported, whether or not its target still exists,
                 // because the finding is about privacy rather than breakage.
                 RegistryError NewError = BuildRegistryError(Error.Priorities.Recommended, true, Program + " Recent Files List",
-                                                            FilePath, Hive,
-                                                            Key.Name.Replace(Hive + "\\", ""), RecentlyUsedList[FilePath],
+                                                            RecentlyUsedList[MruLetter], Hive,
+                                                            Key.Name.Replace(Hive + "\\", ""), MruLetter,
                                                             RegistryError.RepairActions.DeleteValue,
                                                             "Exposed Private Information");
                 if (!IsOnIgnoreList(NewError))
@@ -762,9 +763,11 @@ namespace TeldeNo.Core
                 {
                 }
 
-                // The key is opened a second time here, so the handle opened into SubKey is only
-                // used as an existence check.
-                if (SubKey != null) ScanKey(Key.OpenSubKey(SubKeyName));
+                if (SubKey != null)
+                {
+                    ScanKey(SubKey);
+                    SubKey.Close();
+                }
             }
         }
     }

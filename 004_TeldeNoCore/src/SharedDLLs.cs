@@ -25,17 +25,18 @@ namespace TeldeNo.Core
 
                 foreach (string s in k.GetValueNames())
                 {
-                    // There is no Cancel check; a name that fails to parse becomes "", which
-                    // File.Exists reports as false, so paths not on a fixed drive are flagged too.
+                    // There is no Cancel check; a name that fails to parse becomes "" and, as in
+                    // the other sections, is not checked, so paths not on a fixed drive are kept.
                     string data = RegistryScanSection.ParseFilePath(s);
                     Data = s;
-                    if (File.Exists(data) == false)
+                    if (data != "" && File.Exists(data) == false)
                     {
                         RegistryError reg = this.BuildRegistryError(Error.Priorities.Stability_Slowdown, true, @"HKEY_LOCAL_MACHINE\" + ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\SharedDLLs", s, "HKEY_LOCAL_MACHINE", ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\SharedDLLs", s, RegistryError.RepairActions.DeleteValue, "Missing SharedDLL Entry");
                         if (!IsOnIgnoreList(reg))
                             OnNewError(reg);
                     }
                 }
+                k.Close();
             }
             catch (Exception ex) { if (ExceptionLogger.Enabled) ExceptionLogger.LogExceptionDetail(ex); }
         }

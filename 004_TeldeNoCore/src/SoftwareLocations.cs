@@ -20,7 +20,9 @@ namespace TeldeNo.Core
 
             try
             {
-                string[] keys = Registry.LocalMachine.OpenSubKey(ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\App Paths").GetSubKeyNames();
+                RegistryKey appPaths = Registry.LocalMachine.OpenSubKey(ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\App Paths");
+                string[] keys = appPaths.GetSubKeyNames();
+                appPaths.Close();
 
                 foreach (string s in keys)
                 {
@@ -32,6 +34,7 @@ namespace TeldeNo.Core
                     // path.
                     string installLocation = GetRegistryStringValue(k, "");
                     string path = GetRegistryStringValue(k, "Path");
+                    if (k != null) k.Close();
                     // The literal text "Default" in Path is treated as no path.
                     if (path == "Default")
                         path = "";
@@ -62,11 +65,13 @@ namespace TeldeNo.Core
                         {
                             if (Directory.Exists(parsedFolder) == false)
                             {
-                                // Any single missing folder deletes the whole App Paths key,
-                                // including its executable entry.
-                                RegistryError reg = this.BuildRegistryError(Error.Priorities.Security, true, @"HKEY_LOCAL_MACHINE\" + ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\App Paths" + "\\" + s, path, "HKEY_LOCAL_MACHINE", ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\App Paths" + "\\" + s, "", RegistryError.RepairActions.DeleteKey, "Missing Software Folder");
+                                // A missing folder deletes only the Path value, so the executable
+                                // entry is kept; the key is reported once, as that one repair
+                                // covers every folder in the list.
+                                RegistryError reg = this.BuildRegistryError(Error.Priorities.Security, true, @"HKEY_LOCAL_MACHINE\" + ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\App Paths" + "\\" + s, path, "HKEY_LOCAL_MACHINE", ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\App Paths" + "\\" + s, "Path", RegistryError.RepairActions.DeleteValue, "Missing Software Folder");
                                 if (!IsOnIgnoreList(reg))
                                     OnNewError(reg);
+                                break;
                             }
                         }
                     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using Microsoft.Win32;
 using NUnit.Framework;
@@ -13,6 +14,35 @@ namespace TeldeNo.UnitTests
     [TestFixture]
     public class UTCoreJobs
     { // UTCoreJobs
+
+        // The parsers check only paths on a fixed drive; the tests' paths are on C:.
+        static readonly FieldInfo HardDrives = typeof(RegistryScanSection).GetField("HardDrives", BindingFlags.NonPublic | BindingFlags.Static);
+        object SavedHardDrives;
+
+        [SetUp]
+        public void SeedDriveC()
+        {
+            SavedHardDrives = HardDrives.GetValue(null);
+            HardDrives.SetValue(null, new List<string> { @"C:\" });
+        }
+
+        [TearDown]
+        public void RestoreDrives()
+        {
+            HardDrives.SetValue(null, SavedHardDrives);
+        }
+
+        // Runs the section alone, then repairs every error it reports.
+        static void ScanAndRepair(ScanSection Section)
+        {
+            ConfigurationManager.Instance.Store.IgnoredErrors.Clear();
+            Scan.Instance.Sections = new List<ScanSection> { Section };
+            Scan.Instance.Run();
+            while (Scan.Instance.Running) Thread.Sleep(50);
+            RepairManager.Instance.ErrorsToRepair = Scan.Instance.Errors;
+            RepairManager.Instance.MostRecentRepairCollection = new RepairCollection();
+            RepairManager.Instance.RepairErrors();
+        }
 
         [Test, Timeout(30000)]
         public void SaveThenLoadKeepsSectionsIgnoredErrorsAndRepairs()
@@ -66,6 +96,54 @@ namespace TeldeNo.UnitTests
             rm.ReverseRepairs();
             Assert.AreEqual(@"C:\gone.exe", Registry.CurrentUser.OpenSubKey(@"Software\UTCoreJobs\Broken").GetValue("Path"));
             Registry.CurrentUser.DeleteSubKeyTree(@"Software\UTCoreJobs");
+        }
+
+        [Test]
+        public void ParseFilePathKeepsUppercaseExtensions()
+        {
+            Assert.AreEqual(@"C:\UT\A.EXE", RegistryScanSection.ParseFilePath(@"C:\UT\A.EXE -run"));
+            Assert.AreEqual(@"C:\UT\A.ICO", RegistryScanSection.ParseFilePath(@"C:\UT\A.ICO,1"));
+        }
+
+        [Test]
+        public void ReverseKeepsEnvironmentReferencesOfExpandableValue()
+        {
+            Registry.CurrentUser.CreateSubKey(@"Software\UTCoreJobs").SetValue("P", @"%HOME%\ut.exe", RegistryValueKind.ExpandString);
+            RepairManager rm = RepairManager.Instance;
+            rm.ErrorsToRepair = new List<Error> { new RegistryError { Hive = "HKEY_CURRENT_USER", Key = @"Software\UTCoreJobs", Value = "P", RepairAction = RegistryError.RepairActions.DeleteValue } };
+            rm.MostRecentRepairCollection = new RepairCollection();
+            rm.RepairErrors();
+            rm.RepairCollectionToReverse = rm.MostRecentRepairCollection;
+            rm.ReverseRepairs();
+
+            Assert.AreEqual(@"%HOME%\ut.exe", Registry.CurrentUser.OpenSubKey(@"Software\UTCoreJobs").GetValue("P", null, RegistryValueOptions.DoNotExpandEnvironmentNames));
+            Registry.CurrentUser.DeleteSubKeyTree(@"Software\UTCoreJobs");
+        }
+
+        [Test]
+        public void MissingToolboxBitmapRepairKeepsTheClass()
+        {
+            const string Clsid = @"SOFTWARE\Classes\CLSID\{UTCoreJobs}";
+            Registry.LocalMachine.CreateSubKey(Clsid + @"\InprocServer32").SetValue("", "ut.dll");
+            Registry.LocalMachine.CreateSubKey(Clsid + @"\ToolboxBitmap32").SetValue("", @"C:\UTCoreJobs\gone.bmp");
+
+            ScanAndRepair(new CustomControls());
+            Assert.That(Registry.LocalMachine.OpenSubKey(Clsid)?.GetSubKeyNames(), Is.EqualTo(new[] { "InprocServer32" }).IgnoreCase);
+            Registry.LocalMachine.DeleteSubKeyTree(Clsid);
+        }
+
+        [Test]
+        public void StaleAppPathFolderRepairKeepsTheExecutable()
+        {
+            const string App = @"SOFTWARE\Microsoft\Windows\CurrentVersion\App Paths\UTCoreJobs.exe";
+            RegistryKey k = Registry.LocalMachine.CreateSubKey(App);
+            k.SetValue("", "ut.exe");
+            k.SetValue("Path", @"C:\UTCoreJobs\gone");
+
+            ScanAndRepair(new SoftwareLocations());
+            // Only the default value, the executable, stays.
+            CollectionAssert.AreEqual(new[] { "" }, Registry.LocalMachine.OpenSubKey(App)?.GetValueNames());
+            Registry.LocalMachine.DeleteSubKeyTree(App);
         }
 
         [Test]
