@@ -51,15 +51,18 @@ namespace TeldeNo.UnitTests
             }
             finally
             {
-                // The program's thread ends itself from its own message loop.
+                // Cancel goes on to the main window, whose scheduled close ends the program.
+                TelreVia.Program.FirstRun = TelreVia.Program.SourceSelection = false;
                 if (Dialog != null)
-                    Dialog.BeginInvoke(new MethodInvoker(() => Thread.CurrentThread.Abort()));
+                    Dialog.BeginInvoke(new MethodInvoker(Dialog.Close));
+                TelreVia.UI.Refined.MainWindow Main = null;
+                for (int Wait = 0; Wait < 300 && Main == null && Dialog != null; Wait++, Thread.Sleep(50))
+                    Main = Application.OpenForms.OfType<TelreVia.UI.Refined.MainWindow>().FirstOrDefault(f => f.Visible);
+                if (Main != null)
+                    Main.BeginInvoke(new MethodInvoker(() => { Main.WindowScheduledClose = true; Main.Close(); }));
                 else
                     App.Abort();
                 App.Join(10000);
-                foreach (Form Open in Application.OpenForms.Cast<Form>().ToList())
-                    Open.Dispose();
-                TelreVia.Program.FirstRun = TelreVia.Program.SourceSelection = false;
             }
         }
 
