@@ -46,6 +46,7 @@ namespace TeldeNo.Core
                     // check so progress reflects the step under way.
                     Data = "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\" + ItemName;
                     string ControlCLSID = GetRegistryStringValue(CurrentItem.OpenSubKey("CLSID"), "");
+                    CurrentItem.Close();
                     Data = "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\" + ItemName + "\\CLSID";
 
                     // An empty default value means the class has no CLSID link, so nothing is
@@ -92,6 +93,7 @@ namespace TeldeNo.Core
                     string ComponentLocation2 = GetRegistryStringValue(CurrentItem.OpenSubKey("ToolboxBitmap32"), "");
                     string ComponentLocation3 = GetRegistryStringValue(CurrentItem.OpenSubKey("LocalServer32"), "");
                     string ProgID = GetRegistryStringValue(CurrentItem.OpenSubKey("ProgID"), "");
+                    CurrentItem.Close();
                     // Quotes are stripped because a quoted ProgID would never match a bare key
                     // name.
                     ProgID = ProgID.Replace("\"", "");
@@ -187,6 +189,7 @@ namespace TeldeNo.Core
                     // DllSurrogate is read as a value on the AppID key itself, not as a subkey
                     // default. An empty surrogate is skipped by the "" test below.
                     string ComponentLocation = GetRegistryStringValue(CurrentItem, "DllSurrogate");
+                    CurrentItem.Close();
 
                     string FileName = RegistryScanSection.ParseFilePath(ComponentLocation);
                     Data = "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\AppID\\" + ItemName + "\\DllSurrogate";
@@ -251,6 +254,7 @@ namespace TeldeNo.Core
                                     if (LocaleFileName != "" && !File.Exists(LocaleFileName)) break;
                                 }
                             }
+                            VersionKey.Close();
 
                             string FileName = RegistryScanSection.ParseFilePath(ComponentLocation);
 
@@ -271,6 +275,7 @@ namespace TeldeNo.Core
                             }
                         }
                     }
+                    CurrentItem.Close();
                 }
             }
             catch (Exception ex)

@@ -34,7 +34,7 @@ namespace TeldeNo
             AddToStartup();
             LastDisplay = DateTime.Now;
 
-            components = new System.ComponentModel.Container();
+            components = components ?? new System.ComponentModel.Container();
             TrayIcon = new System.Windows.Forms.NotifyIcon(this.components);
 
             ContextMenu cm = new ContextMenu();

@@ -107,17 +107,28 @@ namespace TeldeNo.Core
             try
             {
                 // Create a file stream, open with a read mode.
-                fs = new FileStream(LocalConfigurationPath, FileMode.Open);
+                fs = new FileStream(LocalConfigurationPath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
 
                 // Create a serializer.
                 DataContractSerializer serializer = new DataContractSerializer(typeof(ConfigurationStore));
                 
                 // Any read or parse failure, including a corrupt file, yields a fresh default
-                // store and is not reported.
+                // store and is not reported; a file that is there but unreadable is kept aside
+                // first, so the next save does not overwrite it.
                 Store = (ConfigurationStore)serializer.ReadObject(fs);
             }
             catch (Exception )
             {
+                try
+                {
+                    if (File.Exists(LocalConfigurationPath))
+                        File.Copy(LocalConfigurationPath, LocalConfigurationPath + ".old", true);
+                }
+                catch
+                {
+                    // A file that cannot even be copied is left as it is.
+                }
+
                 // Create a new store.
                 Store = new ConfigurationStore();
             }
