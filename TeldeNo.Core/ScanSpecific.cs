@@ -411,7 +411,7 @@ namespace TeldeNo.Core
 
         private void ScanMru(string Hive, RegistryKey Key, string Program, MruType MruType)
         {
-            Dictionary<string, string> RecentlyUsedList = new Dictionary<string, string>();
+            Dictionary<string, string> RecentlyUsedEntries = new Dictionary<string, string>();
 
             switch (MruType)
             {
@@ -430,7 +430,7 @@ namespace TeldeNo.Core
                             string FilePath = Key.GetValue(ValueName).ToString();
                             // The letter is the dictionary key, so a path listed under two letters
                             // is reported, and cleared, once for each.
-                            RecentlyUsedList.Add(MruListCharacter.ToString(), FilePath);
+                            RecentlyUsedEntries.Add(MruListCharacter.ToString(), FilePath);
                         }
                         catch
                         {
@@ -441,12 +441,12 @@ namespace TeldeNo.Core
                     break;
             }
 
-            foreach (string MruLetter in RecentlyUsedList.Keys)
+            foreach (string MruLetter in RecentlyUsedEntries.Keys)
             {
                 // Every remembered entry is reported, whether or not its target still exists,
                 // because the finding is about privacy rather than breakage.
                 RegistryError NewError = BuildRegistryError(Error.Priorities.Recommended, true, Program + " Recent Files List",
-                                                            RecentlyUsedList[MruLetter], Hive,
+                                                            RecentlyUsedEntries[MruLetter], Hive,
                                                             Key.Name.Replace(Hive + "\\", ""), MruLetter,
                                                             RegistryError.RepairActions.DeleteValue,
                                                             "Exposed Private Information");
@@ -663,7 +663,7 @@ namespace TeldeNo.Core
         /// <summary>
         /// The order of this list is the order the sections are offered and run in.
         /// </summary>
-        public static List<ScanSection> ScanSectionDictionary = new List<ScanSection>()
+        public static List<ScanSection> ScanSections = new List<ScanSection>()
                                                                          {
                                                                              new SoftwareLocations(),
                                                                              new RegistryIntegrity(),

@@ -25,7 +25,7 @@ namespace TeldeNo.UnitTests
         public void SettingsChooseCustomScanSections()
         {
             // Privacy Scan is ticked first; it once shared its ID with Startup Programs.
-            List<ScanSection> Sections = ScanSectionGeneral.ScanSectionDictionary;
+            List<ScanSection> Sections = ScanSectionGeneral.ScanSections;
             Store.Sections = new List<ScanSection>();
             using (Form Host = new Form())
             {

@@ -158,9 +158,9 @@ namespace TelreVia
                 // The full section list replaces the saved selection and is persisted before the
                 // scan runs.
                 TeldeNo.Core.ConfigurationManager.Instance.Store.Sections.Clear();
-                TeldeNo.Core.ConfigurationManager.Instance.Store.Sections.AddRange(TeldeNo.Core.ScanSectionGeneral.ScanSectionDictionary);
+                TeldeNo.Core.ConfigurationManager.Instance.Store.Sections.AddRange(TeldeNo.Core.ScanSectionGeneral.ScanSections);
                 TeldeNo.Core.ConfigurationManager.Instance.Save();
-                TeldeNo.Core.Scan.Instance.Sections = TeldeNo.Core.ScanSectionGeneral.ScanSectionDictionary;
+                TeldeNo.Core.Scan.Instance.Sections = TeldeNo.Core.ScanSectionGeneral.ScanSections;
                 TeldeNo.Core.Scan.Instance.Run();
 
                 // The scan has already started when its progress window is created.

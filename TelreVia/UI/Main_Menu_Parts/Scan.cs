@@ -65,7 +65,7 @@ namespace TelreVia.UI.Main_Menu_Parts
             {
                 // Stored sections are matched to their templates by ID text, and the copy is taken
                 // from the template, not from the stored entry. IDs with no template are skipped.
-                ScanSection SectionTemplate = ScanSectionGeneral.ScanSectionDictionary.Find(s => s.ID.ToString() == CurrentSection.ID.ToString());
+                ScanSection SectionTemplate = ScanSectionGeneral.ScanSections.Find(s => s.ID.ToString() == CurrentSection.ID.ToString());
                 if (SectionTemplate != null)
                 {
                     ScanSection Source = DeepCopySection(SectionTemplate);

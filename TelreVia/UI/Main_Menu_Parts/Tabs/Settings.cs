@@ -6,7 +6,7 @@ using TeldeNo.Core;
 namespace TelreVia.UI.Main_Menu_Parts.Tabs
 {
     /// <summary>
-    /// The custom scan configuration: one check box per section of the dictionary, ticked when the
+    /// The custom scan configuration: one check box per section of ScanSections, ticked when the
     /// stored Sections hold it. The Scan page's Custom profile scans the stored Sections.
     /// </summary>
     public partial class Settings : TabBase
@@ -14,7 +14,7 @@ namespace TelreVia.UI.Main_Menu_Parts.Tabs
         public Settings()
         {
             InitializeComponent();
-            foreach (ScanSection Section in ScanSectionGeneral.ScanSectionDictionary)
+            foreach (ScanSection Section in ScanSectionGeneral.ScanSections)
             {
                 CheckBox SectionCheck = new CheckBox();
                 SectionCheck.AutoSize = true;
@@ -28,8 +28,8 @@ namespace TelreVia.UI.Main_Menu_Parts.Tabs
         }
 
         /// <summary>
-        /// The check boxes stand in the dictionary's order, so the stored Sections are rewritten in
-        /// that order, then saved.
+        /// The check boxes stand in the order of ScanSections, so the stored Sections are rewritten
+        /// in that order, then saved.
         /// </summary>
         private void SectionCheck_CheckedChanged(object sender, EventArgs e)
         {
