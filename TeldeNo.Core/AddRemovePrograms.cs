@@ -45,12 +45,12 @@ namespace TeldeNo.Core
                     Data = @"HKLM\SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\" + s;
                     string installLocation = GetRegistryStringValue(k, "InstallLocation");
                     if (k != null) k.Close();
-                    string installLocationFil = RegistryScanSection.ParseFolderPath(installLocation);
+                    string installLocationFolder = RegistryScanSection.ParseFolderPath(installLocation);
 
                     // An empty or unparseable InstallLocation is not treated as missing.
-                    if (installLocationFil != "")
+                    if (installLocationFolder != "")
                     {
-                        if (Directory.Exists(installLocationFil) == false)
+                        if (Directory.Exists(installLocationFolder) == false)
                         {
                             // The repair deletes the whole uninstall key, not just the
                             // InstallLocation value.

@@ -16,16 +16,16 @@ namespace TeldeNo.Core
             set { count = value; }
         }
 
-       private static bool __Enabled = false;
+       private static bool _Enabled = false;
        public static bool Enabled
        {
            get
            {
-               return __Enabled;
+               return _Enabled;
            }
            set
            {
-               __Enabled = value;
+               _Enabled = value;
                // Each enable adds another pair of handlers, so enabling twice logs each exception
                // twice.
                if (Enabled) // register event handlers
@@ -177,19 +177,19 @@ namespace TeldeNo.Core
        /// <summary>
        /// Formats the class name to a suitably formatted string
        /// </summary>
-       /// <param name="Type">The type to format</param>
+       /// <param name="TypeName">The type name to format</param>
        /// <returns>The class name of the type as a formatted string</returns>
-       private static string FormatType(string Type)
+       private static string FormatType(string TypeName)
        {
            // Keeps the text after the last dot ahead of the type arguments:
            // "System.Collections.Generic.List`1[System.String]" gives "List`1[System.String]". A
            // name with no dot there is returned unchanged.
            string output = "";
 
-           if (Regex.IsMatch(Type.ToString(), @"^[^\[]*\.(.+)"))
-               output = Regex.Match(Type.ToString(), @"^[^\[]*\.(.+)").Groups[1].Value;
+           if (Regex.IsMatch(TypeName, @"^[^\[]*\.(.+)"))
+               output = Regex.Match(TypeName, @"^[^\[]*\.(.+)").Groups[1].Value;
            else
-               output = Type;
+               output = TypeName;
 
            return output;
        }

@@ -36,9 +36,9 @@ namespace TeldeNo.Core
         {
             if (obj is RegistryError)
             {
-                RegistryError o2 = (RegistryError)obj;
+                RegistryError other = (RegistryError)obj;
 
-                if (this.Hive == o2.Hive && this.Key == o2.Key && this.Value == o2.Value && this.RepairAction == o2.RepairAction)
+                if (this.Hive == other.Hive && this.Key == other.Key && this.Value == other.Value && this.RepairAction == other.RepairAction)
                     return true; else return false;
             }
             else
@@ -55,14 +55,14 @@ namespace TeldeNo.Core
             r.RepairTime = DateTime.Now;
             r.ErrorRepaired = this;
 
-            RegistryKey HKLM_KEY = null;
+            RegistryKey errorKey = null;
             switch (Hive)
             {
                 case "HKEY_LOCAL_MACHINE":
-                    HKLM_KEY = Registry.LocalMachine.OpenSubKey(Key);
+                    errorKey = Registry.LocalMachine.OpenSubKey(Key);
                     break;
                 case "HKEY_CURRENT_USER":
-                    HKLM_KEY = Registry.CurrentUser.OpenSubKey(Key);
+                    errorKey = Registry.CurrentUser.OpenSubKey(Key);
                     break;
                 default:
                     throw new Exception("Invalid Hive.");
@@ -70,18 +70,18 @@ namespace TeldeNo.Core
 
             // If the key is already gone, nothing is backed up or deleted, BackupFileData stays
             // null, and Failed is not set.
-            if (HKLM_KEY != null)
+            if (errorKey != null)
             {
-                RegistryKeyBackup b = null;
+                RegistryKeyBackup backup = null;
 
                 try
                 {
                     // A key delete captures the whole subtree; a value delete captures only that
                     // value.
                     if (RepairAction == RegistryError.RepairActions.DeleteKey)
-                        b = new RegistryKeyBackup(HKLM_KEY);
+                        backup = new RegistryKeyBackup(errorKey);
                     if (RepairAction == RegistryError.RepairActions.DeleteValue)
-                        b = new RegistryKeyBackup(HKLM_KEY, Value);
+                        backup = new RegistryKeyBackup(errorKey, Value);
                 }
                 catch
                 {
@@ -89,15 +89,15 @@ namespace TeldeNo.Core
                 }
                 finally
                 {
-                    HKLM_KEY.Close();
+                    errorKey.Close();
                 }
 
-                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryF1 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                System.Runtime.Serialization.Formatters.Binary.BinaryFormatter formatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                 System.IO.MemoryStream memoryStream = new System.IO.MemoryStream();
-                binaryF1.Serialize(memoryStream, b);
+                formatter.Serialize(memoryStream, backup);
 
                 r.BackupFileData = new byte[memoryStream.Length];
-                memoryStream.Seek(0, 0);
+                memoryStream.Seek(0, System.IO.SeekOrigin.Begin);
                 // Copies the serialized stream into the repair; a backup over 2 GB would overflow
                 // the int cast.
                 memoryStream.Read(r.BackupFileData, 0, (int)memoryStream.Length);
@@ -106,7 +106,7 @@ namespace TeldeNo.Core
                 switch (RepairAction)
                 {
                     case RegistryError.RepairActions.DeleteKey:
-                        RegistryKey rkey = Registry.LocalMachine;
+                        RegistryKey parentKey = Registry.LocalMachine;
                         // Splits at the last backslash, e.g. "A\B\C" gives path "A\B" and key "C".
                         string path = Regex.Match(Key, @"(.+)\\").Groups[1].Value;
                         // Replace removes every occurrence of path plus a backslash, not only the
@@ -115,10 +115,10 @@ namespace TeldeNo.Core
                         switch (Hive)
                         {
                             case "HKEY_LOCAL_MACHINE":
-                                rkey = Registry.LocalMachine.OpenSubKey(path, true);
+                                parentKey = Registry.LocalMachine.OpenSubKey(path, true);
                                 break;
                             case "HKEY_CURRENT_USER":
-                                rkey = Registry.CurrentUser.OpenSubKey(path, true);
+                                parentKey = Registry.CurrentUser.OpenSubKey(path, true);
                                 break;
                             default:
                                 throw new Exception("Invalid Hive.");
@@ -128,19 +128,19 @@ namespace TeldeNo.Core
                         {
                             // Deletes the whole subtree; a failure only sets Failed, and the
                             // backup is kept.
-                            rkey.DeleteSubKeyTree(key);
-                            rkey.Close();
+                            parentKey.DeleteSubKeyTree(key);
+                            parentKey.Close();
                         }
                         catch { r.Failed = true; }
                         break;
                     case RegistryError.RepairActions.DeleteValue:
-                        RegistryKey rkey2 = Registry.LocalMachine;
+                        RegistryKey valueKey = Registry.LocalMachine;
                         switch (Hive)
                         {
                             case "HKEY_LOCAL_MACHINE":
                                 try
                                 {
-                                    rkey2 = Registry.LocalMachine.OpenSubKey(Key, true);
+                                    valueKey = Registry.LocalMachine.OpenSubKey(Key, true);
 
                                 }
                                 catch { r.Failed = true; return r; }
@@ -148,7 +148,7 @@ namespace TeldeNo.Core
                             case "HKEY_CURRENT_USER":
                                 try
                                 {
-                                    rkey2 = Registry.CurrentUser.OpenSubKey(Key, true);
+                                    valueKey = Registry.CurrentUser.OpenSubKey(Key, true);
                                 }
                                 catch { r.Failed = true; return r; }
                                 break;
@@ -156,24 +156,24 @@ namespace TeldeNo.Core
                                 throw new Exception("Invalid Hive.");
                         }
 
-                        bool b2 = false;
+                        bool valueFound = false;
                         // The value is deleted only if the name matches exactly; the comparison is
                         // case-sensitive.
-                        foreach (string s in rkey2.GetValueNames())
+                        foreach (string s in valueKey.GetValueNames())
                         {
                             if (s == Value)
-                                b2 = true;
+                                valueFound = true;
                         }
 
-                        if (b2)
+                        if (valueFound)
                         {
                             try
                             {
-                                rkey2.DeleteValue(Value);
+                                valueKey.DeleteValue(Value);
                             }
                             catch { r.Failed = true; }
                         }
-                        rkey2.Close();
+                        valueKey.Close();
                         break;
                 }
             }

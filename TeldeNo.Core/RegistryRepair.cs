@@ -26,12 +26,12 @@ namespace TeldeNo.Core
                 return;
 
             RegistryKeyBackup k = new RegistryKeyBackup();
-            BinaryFormatter binaryF1 = new BinaryFormatter();
-            binaryF1.Binder = new BackupTypeBinder();
+            BinaryFormatter formatter = new BinaryFormatter();
+            formatter.Binder = new BackupTypeBinder();
             MemoryStream memoryStream = new MemoryStream(BackupFileData);
             // Deserialize is outside the try, so corrupt data or a rejected type throws to the
             // caller instead of just setting Reversed to false.
-            k = (RegistryKeyBackup)binaryF1.Deserialize(memoryStream);
+            k = (RegistryKeyBackup)formatter.Deserialize(memoryStream);
 
             try
             {

@@ -114,11 +114,6 @@ namespace TeldeNo.Core
         {
             Repairing = true;
 
-            // This collection gets a date but is never filled or stored; repairs go to
-            // MostRecentRepairCollection instead.
-            RepairCollection r = new RepairCollection();
-            r.RepairDate = DateTime.Now;
-
             //clear it out to start a new collection
             FailedErrors = new List<FailedError>();
 

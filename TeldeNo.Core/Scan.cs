@@ -176,7 +176,7 @@ namespace TeldeNo.Core
         {
             lock (RunningRootLock)
             {
-                if ((Running == false))
+                if (Running == false)
                 {
                     Running = true;
                     UnderlyingThread = new Thread(new ThreadStart(this.RunAsync));
@@ -227,13 +227,13 @@ namespace TeldeNo.Core
                 ScanSection S = Sections[i];
 
                 e.Current = S.Name;
-                if ((i > 0))
+                if (i > 0)
                 {
                     e.Previous = Sections[i - 1].Name;
                     PreviousSection = Sections[i - 1];
                 }
 
-                if ((i < Sections.Count - 1))
+                if (i < Sections.Count - 1)
                 {
                     e.Next = Sections[i + 1].Name;
                     NextSection = Sections[i + 1];
@@ -265,14 +265,14 @@ namespace TeldeNo.Core
                     // Timeout is in seconds and checked every 50 ms. Past it, Cancel asks the
                     // section to stop. If the section is still alive 2000 ms later, its thread is
                     // aborted. With the default of 180, a stuck section ends after about 182 s.
-                    if (((DateTime.Now - st).TotalSeconds > CurrentSection.Timeout))
+                    if ((DateTime.Now - st).TotalSeconds > CurrentSection.Timeout)
                     {
                         CurrentSection.Cancel = true;
                         DateTime sct = DateTime.Now;
                         while (t.IsAlive)
                         {
                             Thread.Sleep(50);
-                            if (((DateTime.Now - sct).TotalMilliseconds > 2000))
+                            if ((DateTime.Now - sct).TotalMilliseconds > 2000)
                                 t.Abort();
                         }
 

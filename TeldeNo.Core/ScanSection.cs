@@ -130,7 +130,7 @@ namespace TeldeNo.Core
         {
             try
             {
-                return ((ScanSection)obj).ID.ToString() == ID.ToString() ? true : false;
+                return ((ScanSection)obj).ID.ToString() == ID.ToString();
             }
             catch
             {

@@ -89,9 +89,9 @@ namespace TeldeNo.Core
                     RegistryKey CurrentItem =
                         Registry.LocalMachine.OpenSubKey(ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName);
                     Data = "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName;
-                    string ComponentLocation1 = GetRegistryStringValue(CurrentItem.OpenSubKey("InprocServer32"), "");
-                    string ComponentLocation2 = GetRegistryStringValue(CurrentItem.OpenSubKey("ToolboxBitmap32"), "");
-                    string ComponentLocation3 = GetRegistryStringValue(CurrentItem.OpenSubKey("LocalServer32"), "");
+                    string InprocServerLocation = GetRegistryStringValue(CurrentItem.OpenSubKey("InprocServer32"), "");
+                    string ToolboxBitmapLocation = GetRegistryStringValue(CurrentItem.OpenSubKey("ToolboxBitmap32"), "");
+                    string LocalServerLocation = GetRegistryStringValue(CurrentItem.OpenSubKey("LocalServer32"), "");
                     string ProgID = GetRegistryStringValue(CurrentItem.OpenSubKey("ProgID"), "");
                     CurrentItem.Close();
                     // Quotes are stripped because a quoted ProgID would never match a bare key
@@ -100,9 +100,9 @@ namespace TeldeNo.Core
 
                     // ParseFilePath returns "" when no usable file path is found, and the checks
                     // below treat "" as "nothing to verify".
-                    string FileName1 = RegistryScanSection.ParseFilePath(ComponentLocation1);
-                    string FileName2 = RegistryScanSection.ParseFilePath(ComponentLocation2);
-                    string FileName3 = RegistryScanSection.ParseFilePath(ComponentLocation3);
+                    string InprocServerFileName = RegistryScanSection.ParseFilePath(InprocServerLocation);
+                    string ToolboxBitmapFileName = RegistryScanSection.ParseFilePath(ToolboxBitmapLocation);
+                    string LocalServerFileName = RegistryScanSection.ParseFilePath(LocalServerLocation);
 
                     Data = "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName + "\\ProgID";
 
@@ -123,11 +123,11 @@ namespace TeldeNo.Core
 
                     Data = "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName + "\\InprocServer32";
 
-                    if (FileName1 != "" && !File.Exists(FileName1))
+                    if (InprocServerFileName != "" && !File.Exists(InprocServerFileName))
                     {
                         RegistryError NewError = BuildRegistryError(Error.Priorities.Critical, true,
                                                                     "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName +
-                                                                    "\\InprocServer32", ComponentLocation1,
+                                                                    "\\InprocServer32", InprocServerLocation,
                                                                     "HKEY_LOCAL_MACHINE",
                                                                     ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName, "",
                                                                     RegistryError.RepairActions.DeleteKey,
@@ -139,11 +139,11 @@ namespace TeldeNo.Core
                     Data = "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName +
                            "\\ToolboxBitmap32";
 
-                    if (FileName2 != "" && !File.Exists(FileName2))
+                    if (ToolboxBitmapFileName != "" && !File.Exists(ToolboxBitmapFileName))
                     {
                         RegistryError NewError = BuildRegistryError(Error.Priorities.Critical, true,
                                                                     "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName +
-                                                                    "\\ToolboxBitmap32", ComponentLocation2,
+                                                                    "\\ToolboxBitmap32", ToolboxBitmapLocation,
                                                                     "HKEY_LOCAL_MACHINE",
                                                                     ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName + "\\ToolboxBitmap32", "",
                                                                     RegistryError.RepairActions.DeleteKey,
@@ -154,11 +154,11 @@ namespace TeldeNo.Core
 
                     Data = "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName + "\\LocalServer32";
 
-                    if (FileName3 != "" && !File.Exists(FileName3))
+                    if (LocalServerFileName != "" && !File.Exists(LocalServerFileName))
                     {
                         RegistryError NewError = BuildRegistryError(Error.Priorities.Critical, true,
                                                                     "HKEY_LOCAL_MACHINE\\" + ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName +
-                                                                    "\\LocalServer32", ComponentLocation3,
+                                                                    "\\LocalServer32", LocalServerLocation,
                                                                     "HKEY_LOCAL_MACHINE",
                                                                     ScanSectionGeneral.SoftwareRoot + "\\Classes\\CLSID\\" + ItemName, "",
                                                                     RegistryError.RepairActions.DeleteKey,
@@ -341,7 +341,7 @@ namespace TeldeNo.Core
                     // Startup findings are Recommended rather than Critical and are not enabled in
                     // demo mode.
                     RegistryError NewError = BuildRegistryError(Error.Priorities.Recommended, false,
-                                                                StartupKey.Name.Replace(Hive + "\\", ""), FilePath, Hive.ToString(),
+                                                                StartupKey.Name.Replace(Hive + "\\", ""), FilePath, Hive,
                                                                 StartupKey.Name.Replace(Hive + "\\", ""), ValueName,
                                                                 RegistryError.RepairActions.DeleteValue, "Missing Startup Program");
                     if (!IsOnIgnoreList(NewError))
@@ -604,7 +604,7 @@ namespace TeldeNo.Core
         public override Repair Repair()
         {
             FileRepair ThisRepair = new FileRepair();
-            ThisRepair.ErrorRepaired = (Error) this;
+            ThisRepair.ErrorRepaired = this;
             ThisRepair.RepairTime = DateTime.Now;
             ThisRepair.RequiresReboot = false;
 

@@ -39,11 +39,11 @@ namespace TeldeNo.Core
                     if (path == "Default")
                         path = "";
 
-                    string installLocationFil = RegistryScanSection.ParseFilePath(installLocation);
+                    string installLocationFile = RegistryScanSection.ParseFilePath(installLocation);
 
-                    if (installLocationFil != "")
+                    if (installLocationFile != "")
                     {
-                        if (File.Exists(installLocationFil) == false)
+                        if (File.Exists(installLocationFile) == false)
                         {
                             RegistryError reg = this.BuildRegistryError(Error.Priorities.Security, true, @"HKEY_LOCAL_MACHINE\" + ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\App Paths" + "\\" + s, installLocation, "HKEY_LOCAL_MACHINE", ScanSectionGeneral.SoftwareRoot + @"\Microsoft\Windows\CurrentVersion\App Paths" + "\\" + s, "", RegistryError.RepairActions.DeleteKey, "Missing Software Reference");
                             if (!IsOnIgnoreList(reg))
