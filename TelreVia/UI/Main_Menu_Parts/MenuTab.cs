@@ -62,9 +62,9 @@ namespace TelreVia.UI.Main_Menu_Parts {
         }
         
         private void NotifyNewState() {
-            foreach (MethodInvoker y in MenuTab.StateObservers) {
-                y();
-            };
+            foreach (MethodInvoker Observer in MenuTab.StateObservers) {
+                Observer();
+            }
         }
 
         /// <summary>

@@ -624,7 +624,7 @@ namespace TelreVia.UI.Refined
             // License text is set first. Selecting the Scan tab fires ScanTab_Select, which loads
             // the first page, so the window never opens with an empty ContentPanel.
             this.ScanTab.TriggerSelected();
-            this.Version.Text = "v" + System.Windows.Forms.Application.ProductVersion.ToString();
+            this.Version.Text = "v" + System.Windows.Forms.Application.ProductVersion;
             this.LoadComputerHealthEstimation();
         }
 

@@ -53,7 +53,7 @@ namespace TelreVia.UI.Refined
 					ProblemSummary.Text = "No Problems Found";
 				
 				UpdateEstimatedProgress();
-				UpdateEstimatedTimeRemainging();
+				UpdateEstimatedTimeRemaining();
 				UpdateSectionElements(TargetScan);
 				RenderSummaryGrid(TargetScan);
 			}
@@ -73,12 +73,12 @@ namespace TelreVia.UI.Refined
 			int DifferenceSeconds = (int) Difference.TotalSeconds;
 			
 			if(DifferenceSeconds > 15)
-				Progress.Value = (int)((double)(TotalEstimatedTime.TotalSeconds - DifferenceSeconds) / (double) TotalEstimatedTime.TotalSeconds * 100.0);
+				Progress.Value = (int)((TotalEstimatedTime.TotalSeconds - DifferenceSeconds) / TotalEstimatedTime.TotalSeconds * 100.0);
 			else
 				Progress.Value = 95;
 		}
 		
-		private void UpdateEstimatedTimeRemainging()
+		private void UpdateEstimatedTimeRemaining()
 		{
 			TimeSpan Difference = InitialEstimatedFinishTime - DateTime.Now;
 			int DifferenceSeconds = (int) Difference.TotalSeconds;
@@ -103,7 +103,7 @@ namespace TelreVia.UI.Refined
 			
 			if(Source.Days > 0)
 			{
-				RenderedString = ((int) Source.Days) + " Day";
+				RenderedString = Source.Days + " Day";
 				if(Source.Days > 1)
 					RenderedString += S;
 				if(SmallFormat)
@@ -253,7 +253,7 @@ namespace TelreVia.UI.Refined
 					{
 						var Message = new UI.Components.DisplayMessage();
 						Message.SpecialSubtitle = "Looking For Issues Related To";
-						Message.SpecialTitle = Configuration.TaggedKeyword.ToString();
+						Message.SpecialTitle = Configuration.TaggedKeyword;
 						Message.DisplayTimeSeconds = 30;
 						Message.SpecialMultiline = true;
 						DisplayMessages.Enqueue(Message);
@@ -263,7 +263,7 @@ namespace TelreVia.UI.Refined
 					{
 						var Message = new UI.Components.DisplayMessage();
 						Message.SpecialSubtitle = "Looking For Issues Related To";
-						Message.SpecialTitle =  Configuration.CapturedFileExtension.ToString();
+						Message.SpecialTitle = Configuration.CapturedFileExtension;
 						Message.DisplayTimeSeconds = 30;
 						Message.SpecialMultiline = true;
 						DisplayMessages.Enqueue(Message);

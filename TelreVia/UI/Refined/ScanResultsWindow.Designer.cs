@@ -367,7 +367,7 @@ namespace TelreVia.UI.Refined
             this.OpenContainingFolderToolStripMenuItem.Name = "OpenContainingFolderToolStripMenuItem";
             this.OpenContainingFolderToolStripMenuItem.Size = new System.Drawing.Size(202, 22);
             this.OpenContainingFolderToolStripMenuItem.Text = "Open Containing Folder";
-            this.OpenContainingFolderToolStripMenuItem.Click += new System.EventHandler(this.openContainingFolderToolStripMenuItem_Click);
+            this.OpenContainingFolderToolStripMenuItem.Click += new System.EventHandler(this.OpenContainingFolderToolStripMenuItem_Click);
             // 
             // BottomLeftPanel
             // 

@@ -45,7 +45,7 @@ namespace TelreVia.UI.Refined
         /// 1, 3–4 gives image 2, 5 gives image 0. For example, Critical + Medium gives (5+1)/2 = 3,
         /// so image 2.
         /// </summary>
-        private Dictionary<int, ScanSection> LoadUnqiueSectionsIntoTree(TreeView Target, List<ScanSection> Sections)
+        private Dictionary<int, ScanSection> LoadUniqueSectionsIntoTree(TreeView Target, List<ScanSection> Sections)
         {
             //Clear Target, so we dont see duplicate entried (If we loaded scans before)
             Dictionary<int, ScanSection> Dictionary = new Dictionary<int, ScanSection>();
@@ -65,7 +65,7 @@ namespace TelreVia.UI.Refined
 
                 foreach (Error err in s.Errors)
                 {
-                    sum += PriorityToServerity(err.Priority);
+                    sum += PriorityToSeverity(err.Priority);
                 }
 
                 // An empty section keeps average 0 and gets image 1, and the division by a zero
@@ -96,7 +96,7 @@ namespace TelreVia.UI.Refined
         /// These values must match the switch in LoadErrorsIntoGrid and the cases of SeverityImage,
         /// or the tree icon and the grid meter will disagree.
         /// </summary>
-        private int PriorityToServerity(Error.Priorities Source)
+        private int PriorityToSeverity(Error.Priorities Source)
         {
             switch (Source)
             {
@@ -122,7 +122,7 @@ namespace TelreVia.UI.Refined
             //Sections
             lock (AssociatedScan.Sections)
             {
-                ScanSectionDictionary = LoadUnqiueSectionsIntoTree(ResultsCategory, AssociatedScan.Sections);
+                ScanSectionDictionary = LoadUniqueSectionsIntoTree(ResultsCategory, AssociatedScan.Sections);
             }
 
             // The repair list is rebuilt on every load, so any earlier picks are dropped. Only
@@ -259,7 +259,7 @@ namespace TelreVia.UI.Refined
                 // Progress is the share of rows done, e.g. 3 of 12 gives 25. The header repaints
                 // only on rows 1, 6, 11… to cut Invoke calls. The final repaint happens after the
                 // loop.
-                SummaryHeader.CurrentPercent = (int)(((double)counter / (double)Errors.Count) * 100);
+                SummaryHeader.CurrentPercent = (int)(((double)counter / Errors.Count) * 100);
                 if (counter % 5 == 1)
                 {
                     SummaryHeader.Invoke(new MethodInvoker(Status.Invalidate));
@@ -330,7 +330,7 @@ namespace TelreVia.UI.Refined
 
             lock (SelectedScanSection)
             {
-                // Node.Index is the key stored by LoadUnqiueSectionsIntoTree.
+                // Node.Index is the key stored by LoadUniqueSectionsIntoTree.
                 SelectedScanSection = ScanSectionDictionary[e.Node.Index];
             }
 
@@ -489,7 +489,7 @@ namespace TelreVia.UI.Refined
             err.OpenRegedit();
         }
 
-        private void openContainingFolderToolStripMenuItem_Click(object sender, EventArgs e)
+        private void OpenContainingFolderToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TempFileError err = (TempFileError)CurrentError;
             
