@@ -31,7 +31,7 @@ namespace TeldeNo
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BottomRightNotificationWindow));
             this.ErrorCountDisplay = new System.Windows.Forms.Label();
-            this.BuyNow = new System.Windows.Forms.Button();
+            this.Rescan = new System.Windows.Forms.Button();
             this.RepairNow = new System.Windows.Forms.Button();
             this.UserClose = new System.Windows.Forms.Button();
             this.CustomAutoClose = new System.Windows.Forms.Timer(this.components);
@@ -53,17 +53,17 @@ namespace TeldeNo
             this.ErrorCountDisplay.Text = "----";
             this.ErrorCountDisplay.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // BuyNow
+            // Rescan
             // 
-            this.BuyNow.Cursor = System.Windows.Forms.Cursors.Arrow;
-            this.BuyNow.Font = new System.Drawing.Font("Calibri", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.BuyNow.Location = new System.Drawing.Point(14, 152);
-            this.BuyNow.Name = "BuyNow";
-            this.BuyNow.Size = new System.Drawing.Size(173, 37);
-            this.BuyNow.TabIndex = 1;
-            this.BuyNow.Text = "Rescan";
-            this.BuyNow.UseVisualStyleBackColor = true;
-            this.BuyNow.Click += new System.EventHandler(this.BuyNow_Click);
+            this.Rescan.Cursor = System.Windows.Forms.Cursors.Arrow;
+            this.Rescan.Font = new System.Drawing.Font("Calibri", 14.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Rescan.Location = new System.Drawing.Point(14, 152);
+            this.Rescan.Name = "Rescan";
+            this.Rescan.Size = new System.Drawing.Size(173, 37);
+            this.Rescan.TabIndex = 1;
+            this.Rescan.Text = "Rescan";
+            this.Rescan.UseVisualStyleBackColor = true;
+            this.Rescan.Click += new System.EventHandler(this.Rescan_Click);
             // 
             // RepairNow
             // 
@@ -107,7 +107,7 @@ namespace TeldeNo
             this.ClientSize = new System.Drawing.Size(200, 300);
             this.Controls.Add(this.UserClose);
             this.Controls.Add(this.RepairNow);
-            this.Controls.Add(this.BuyNow);
+            this.Controls.Add(this.Rescan);
             this.Controls.Add(this.ErrorCountDisplay);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "BottomRightNotificationWindow";
@@ -120,7 +120,7 @@ namespace TeldeNo
 
         #endregion
         private System.Windows.Forms.Label ErrorCountDisplay;
-        private System.Windows.Forms.Button BuyNow;
+        private System.Windows.Forms.Button Rescan;
         private System.Windows.Forms.Button RepairNow;
         private System.Windows.Forms.Button UserClose;
         private System.Windows.Forms.Timer CustomAutoClose;

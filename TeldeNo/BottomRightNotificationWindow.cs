@@ -21,7 +21,7 @@ namespace TeldeNo
             AutoCloseTimer.Enabled = false;
         }
 
-        private void BuyNow_Click(object sender, EventArgs e)
+        private void Rescan_Click(object sender, EventArgs e)
         {
             Program.OpenTelreVia();
             TriggerClose(true);

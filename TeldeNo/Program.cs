@@ -10,12 +10,12 @@ namespace TeldeNo
     static class Program
     {
         public static int WarningCount { get => warningCount; set => warningCount = value; }
-        public static int UserClosedRightWindow { get => UserClosedRightWindow2; set => UserClosedRightWindow2 = value; }
+        public static int UserClosedRightWindow { get => userClosedRightWindow; set => userClosedRightWindow = value; }
 
         #region App Code
 
         static int warningCount = 0;
-        static int UserClosedRightWindow2 = 0;
+        static int userClosedRightWindow = 0;
 
         /// <summary>
         /// The main entry point for the application.

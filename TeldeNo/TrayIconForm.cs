@@ -158,21 +158,21 @@ namespace TeldeNo
         /// </summary>
         private void AddToStartup()
         {
-            Microsoft.Win32.RegistryKey rk = null;
-            try { rk = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true); } catch (Exception) { }
-            if (rk != null)
+            Microsoft.Win32.RegistryKey machineRunKey = null;
+            try { machineRunKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true); } catch (Exception) { }
+            if (machineRunKey != null)
             {
-                rk.SetValue("PC RenvoLin 2009 Tray Icon", "\"" + Application.ExecutablePath + "\"");
-                rk.Close();
+                machineRunKey.SetValue("PC RenvoLin 2009 Tray Icon", "\"" + Application.ExecutablePath + "\"");
+                machineRunKey.Close();
                 return;
             }
 
-            Microsoft.Win32.RegistryKey rk2 = null;
-            try { rk2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true); } catch (Exception) { }
-            if (rk2 != null)
+            Microsoft.Win32.RegistryKey userRunKey = null;
+            try { userRunKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true); } catch (Exception) { }
+            if (userRunKey != null)
             {
-                rk2.SetValue("PC RenvoLin 2009 Tray Icon", "\"" + Application.ExecutablePath + "\"");
-                rk2.Close();
+                userRunKey.SetValue("PC RenvoLin 2009 Tray Icon", "\"" + Application.ExecutablePath + "\"");
+                userRunKey.Close();
                 return;
             }
         }
