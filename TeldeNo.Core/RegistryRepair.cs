@@ -25,13 +25,12 @@ namespace TeldeNo.Core
             if (BackupFileData == null)
                 return;
 
-            RegistryKeyBackup k = new RegistryKeyBackup();
             BinaryFormatter formatter = new BinaryFormatter();
             formatter.Binder = new BackupTypeBinder();
             MemoryStream memoryStream = new MemoryStream(BackupFileData);
             // Deserialize is outside the try, so corrupt data or a rejected type throws to the
             // caller instead of just setting Reversed to false.
-            k = (RegistryKeyBackup)formatter.Deserialize(memoryStream);
+            RegistryKeyBackup k = (RegistryKeyBackup)formatter.Deserialize(memoryStream);
 
             try
             {

@@ -68,8 +68,7 @@ namespace TelreVia.UI.Main_Menu_Parts
                 ScanSection SectionTemplate = ScanSectionGeneral.ScanSections.Find(s => s.ID.ToString() == CurrentSection.ID.ToString());
                 if (SectionTemplate != null)
                 {
-                    ScanSection Source = DeepCopySection(SectionTemplate);
-                    AssociatedScan.Sections.Add(Source);
+                    AssociatedScan.Sections.Add(DeepCopySection(SectionTemplate));
                 }
             }
         }

@@ -248,10 +248,7 @@ namespace TelreVia.UI.Refined
                         break;
                 }
 
-                // The lambda captures this local. Invoke runs it before the next pass of the loop.
-                int SeverityCopy = Severity;
-                
-                Target.Invoke(new MethodInvoker(() => Target.Rows.Add(CurrentError, SeverityImage(SeverityCopy))));
+                Target.Invoke(new MethodInvoker(() => Target.Rows.Add(CurrentError, SeverityImage(Severity))));
                 dictionaryIndex = Target.Rows.Count - 1;
 
                 Dictionary.Add(dictionaryIndex, CurrentError);
