@@ -103,30 +103,30 @@ namespace TeldeNo.Core
                     throw new Exception("Invalid Hive.");
             }
 
-            RegistryKey k2 = root;
+            RegistryKey current = root;
             foreach (string p in Parents)
             {
                 // Each missing parent is created, so restore works even after the parent chain has
                 // been removed. The parent above is closed once its child is open; closing the root
                 // hive does nothing.
-                RegistryKey Parent = k2;
-                k2 = k2.CreateSubKey(p);
+                RegistryKey Parent = current;
+                current = current.CreateSubKey(p);
                 Parent.Close();
             }
 
 
-            RegistryKey n = k2.CreateSubKey(Name, RegistryKeyPermissionCheck.ReadWriteSubTree);
-            k2.Close();
+            RegistryKey restored = current.CreateSubKey(Name, RegistryKeyPermissionCheck.ReadWriteSubTree);
+            current.Close();
             try
             {
                 foreach (RegistryValue v in Values)
                 {
-                    n.SetValue(v.Name, v.Data, v.Kind);
+                    restored.SetValue(v.Name, v.Data, v.Kind);
                 }
             }
             finally
             {
-                n.Close();
+                restored.Close();
             }
 
             // Keys is null for a single-value backup, so only that value is written back.
@@ -135,7 +135,7 @@ namespace TeldeNo.Core
                 foreach (RegistryKeyBackup k in Keys)
                 {
                     // Each child carries its own full path, so it restores itself from the root
-                    // rather than under n.
+                    // rather than under the restored key.
                     k.Restore();
                 }
             }
